@@ -1,0 +1,6 @@
+namespace Node.Core {
+    public static class Phrase {
+        public static string LoggerPath;
+        public static int LoggerLevel;
+    }
+}
