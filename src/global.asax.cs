@@ -26,10 +26,8 @@ namespace ASP {
             System.Net.ServicePointManager.Expect100Continue = false;
 
             try {
-                SystemConfiguration systemConfiguration = new SystemConfiguration();
-
                 Phrase.LoggerPath = ConfigurationManager.AppSettings["LOG_PATH"];
-                Phrase.LoggerLevel = systemConfiguration.GetLoggingLevel("WebServices");
+                Phrase.LoggerLevel = new SystemConfiguration().GetLoggingLevel("WebServices");
             }
             catch (Exception ex) {
                 Logger errorlog = new Logger(AppDomain.CurrentDomain.BaseDirectory + "FatalExceptionLog.txt", 5);
